@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-using Sage.Peachtree.API;
 
 using TimeImportAddin.BLL;
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-using Sage.Peachtree.API;
 
 using TimeImportAddin.BLL;
 

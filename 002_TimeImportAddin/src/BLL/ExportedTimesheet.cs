@@ -158,14 +158,14 @@ namespace TimeImportAddin.BLL
                     {
                         billable = true;
                     }
-                    // Override marks every row billable; Import keeps the sheet's flag but still
+                    // Override marks every row billable; Keep keeps the sheet's flag but still
                     // brings in non-billable rows. With any other setting non-billable rows are
                     // skipped.
                     if (this.billableTreatment == BillableTreatment.Override)
                     {
                         billable = true;
                     }
-                    if ((billable || (this.billableTreatment == BillableTreatment.Import)))
+                    if ((billable || (this.billableTreatment == BillableTreatment.Keep)))
                     {
                         for (int day = 1; day <= 7; day++)
                         {

@@ -105,7 +105,7 @@ namespace TimeImportAddin.BLL
                         billable = true;
                     }
 
-                    if (billable || billableTreatment == BillableTreatment.ImportAll)
+                    if (billable || billableTreatment == BillableTreatment.Keep)
                     {
                         PreviewData.PreviewDataTableRow previewdata = PreviewDataTable.NewPreviewDataTableRow();
 

@@ -156,9 +156,9 @@ namespace TimeImportAddin.BLL
                         Billable = true;
                     }
 
-                    // Non-billable rows are dropped unless the treatment is Never, which keeps
+                    // Non-billable rows are dropped unless the treatment is Keep, which keeps
                     // them with the cell's own billable flag.
-                    if (Billable || (billableTreatment == BillableTreatment.Never))
+                    if (Billable || (billableTreatment == BillableTreatment.Keep))
                     {
                         PreviewData.PreviewDataTableRow prow = PreviewDataTable.NewPreviewDataTableRow();
                         prow.Description = GetCellText(rowCount, descriptionColumn);
