@@ -85,8 +85,9 @@ namespace Microsoft.Office.Interop.Excel
 		{
 			string reference = Cell1.ToString();
 			IName name = book.GetName(reference);
+			// A name's area is read without its sheet, which NPOI needs for whole columns.
 			if (name != null)
-				reference = name.RefersToFormula;
+				reference = name.RefersToFormula.Substring(name.RefersToFormula.LastIndexOf('!') + 1);
 			else if (!address.IsMatch(reference))
 				throw new ArgumentException("The workbook defines no range named " + reference + ".");
 			AreaReference area = new AreaReference(reference);
