@@ -55,12 +55,14 @@ namespace TimeImportAddin.Tests
 		public void ReportsAMissingFileAndAWrongSheetAndStaysOnTheSettingsPage()
 		{
 			Company company = Sandbox.NewCompany();
-			WizardDriver wizard = new WizardDriver(new ExpenseReport(new SBAData(company)));
-			wizard.Next(2);
-			wizard.Find<TextBox>("txtFile").Text = new Sheet().Set("A1", "x").Save();
-			wizard.Next();
-			Assert.Equal(new[] { "An import file must be selected.", "The Excel file is not in the correct format." }, wizard.Messages);
-			Assert.False(wizard.Find<Label>("lblTimesheetName").Visible);
+			using (WizardDriver wizard = new WizardDriver(new ExpenseReport(new SBAData(company))))
+			{
+				wizard.Next(2);
+				wizard.Find<TextBox>("txtFile").Text = new Sheet().Set("A1", "x").Save();
+				wizard.Next();
+				Assert.Equal(new[] { "An import file must be selected.", "The Excel file is not in the correct format." }, wizard.Messages);
+				Assert.False(wizard.Find<Label>("lblTimesheetName").Visible);
+			}
 		}
 	}
 }

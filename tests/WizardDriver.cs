@@ -39,7 +39,7 @@ namespace TimeImportAddin.Tests
 			return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 		}
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
 			closer.Dispose();
 		}
@@ -72,6 +72,14 @@ namespace TimeImportAddin.Tests
 				Find<Button>("nextButton").PerformClick();
 				Application.DoEvents();
 			}
+		}
+
+		/// <summary>Closes the form if it is still open, and stops catching messages.</summary>
+		public override void Dispose()
+		{
+			if (!form.IsDisposed)
+				form.Close();
+			base.Dispose();
 		}
 
 		public void Finish()
