@@ -35,7 +35,7 @@ namespace TimeImportAddin.BLL
 		private Excel.Application excelApp;
 		private Excel.Workbook workbook;
 
-		public Excel.Worksheet Worksheet;
+		protected Excel.Worksheet Worksheet;
 		public string ExcelFile;
 		public string EmployeeName;
 		public Guid employeeGuid;
