@@ -36,7 +36,7 @@ namespace TimeImportAddin.Tests
 		}
 
 		[Fact]
-		public void SetupRegistersTheAddInTheHostOpensItsTemplatesAndUninstallRemovesIt()
+		public async Task SetupRegistersTheAddInTheHostOpensItsTemplatesAndUninstallRemovesIt()
 		{
 			string home = Sandbox.NewFolder();
 			string companies = Path.Combine(home, "Small Business Accounting", "Companies");
@@ -57,10 +57,10 @@ namespace TimeImportAddin.Tests
 			{
 				Process host = Start(home, "SbaHost.exe", books, action.Key);
 				Task<string> opened = host.StandardOutput.ReadLineAsync();
-				bool answered = opened.Wait(60000);
+				bool answered = await Task.WhenAny(opened, Task.Delay(60000)) == opened;
 				host.Kill();
 				Assert.True(answered);
-				Assert.Equal("excel.exe: opening " + Path.Combine(installed, "Templates", action.Value), opened.Result);
+				Assert.Equal("excel.exe: opening " + Path.Combine(installed, "Templates", action.Value), await opened);
 			}
 
 			Setup(home, "uninstall", addin);

@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace Microsoft.BusinessSolutions.SmallBusinessAccounting
