@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
@@ -16,10 +17,17 @@ namespace TimeImportAddin.Tests
 		private static readonly string[] actions = { "Import_Time", "Import_Time_Excel", "Import_Time_Exported", "Import_Expense_Report",
 			"Blank_Expense_Report", "Create_Excel_Time_Sheet", "About", "Help" };
 
+		/// <summary>A file in a project's own build folder, as the README starts it (not the tests' folder, which holds every assembly).</summary>
+		private static string Built(string project, string file)
+		{
+			string build = Sandbox.Output.Substring(Path.Combine(Sandbox.Repo, "tests").Length).Trim(Path.DirectorySeparatorChar);
+			return Path.Combine(Sandbox.Repo, project, build, file);
+		}
+
 		/// <summary>Starts a program of the build under Mono with its own home, registry and the spreadsheet stand-in on PATH.</summary>
 		private static Process Start(string home, string program, params string[] args)
 		{
-			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Sandbox.Output, program) + "\" \"" + string.Join("\" \"", args) + "\"");
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + program + "\" \"" + string.Join("\" \"", args) + "\"");
 			info.UseShellExecute = false;
 			info.RedirectStandardOutput = true;
 			info.EnvironmentVariables["HOME"] = home;
@@ -30,20 +38,28 @@ namespace TimeImportAddin.Tests
 
 		private static void Setup(string home, string verb, string addin)
 		{
-			Process setup = Start(home, "SetupHost.exe", verb, addin);
+			Process setup = Start(home, Built("stubs/SetupHost", "SetupHost.exe"), verb, addin);
 			Assert.True(setup.WaitForExit(60000));
 			Assert.Equal(0, setup.ExitCode);
 		}
 
+		/// <summary>Whether the process shows a window with this title on the test's display.</summary>
+		private static bool Shows(Process process, string title)
+		{
+			Process search = Process.Start(new ProcessStartInfo("xdotool", "search --onlyvisible --pid " + process.Id + " --name \"^" + title + "$\"") { UseShellExecute = false, RedirectStandardOutput = true });
+			search.WaitForExit();
+			return search.ExitCode == 0;
+		}
+
 		[Fact]
-		public async Task SetupRegistersTheAddInTheHostOpensItsTemplatesAndUninstallRemovesIt()
+		public async Task SetupRegistersTheAddInTheHostOpensItsTemplatesAndWizardsAndUninstallRemovesIt()
 		{
 			string home = Sandbox.NewFolder();
 			string companies = Path.Combine(home, "Small Business Accounting", "Companies");
 			Directory.CreateDirectory(companies);
 			string books = Path.Combine(companies, "Books.sbc");
 			File.Copy(Path.Combine(Sandbox.Repo, "stubs", "Sample Company.sbc"), books);
-			string addin = Path.Combine(Sandbox.Output, "TimeImportAddin.dll");
+			string addin = Built("002_TimeImportAddin/src", "TimeImportAddin.dll");
 			string installed = Path.GetDirectoryName(addin);
 
 			Setup(home, "install", addin);
@@ -55,12 +71,25 @@ namespace TimeImportAddin.Tests
 			foreach (KeyValuePair<string, string> action in new Dictionary<string, string> {
 				{ "Create_Excel_Time_Sheet", "timecard.xls" }, { "Blank_Expense_Report", "Expense Report.xls" } })
 			{
-				Process host = Start(home, "SbaHost.exe", books, action.Key);
+				Process host = Start(home, Built("stubs/SbaHost", "SbaHost.exe"), books, action.Key);
 				Task<string> opened = host.StandardOutput.ReadLineAsync();
 				bool answered = await Task.WhenAny(opened, Task.Delay(60000)) == opened;
 				host.Kill();
 				Assert.True(answered);
 				Assert.Equal("excel.exe: opening " + Path.Combine(installed, "Templates", action.Value), await opened);
+			}
+
+			// The wizards read their layout resources through an assembly that only the add-in's folder holds.
+			foreach (KeyValuePair<string, string> wizard in new Dictionary<string, string> {
+				{ "Import_Time", "Import Time Report" }, { "Import_Time_Excel", "Import Excel Time Sheet" }, { "Import_Time_Exported", "Import Excel Time Sheet" } })
+			{
+				Process host = Start(home, Built("stubs/SbaHost", "SbaHost.exe"), books, wizard.Key);
+				bool shown = false;
+				for (int i = 0; i < 240 && !shown; i++, Thread.Sleep(250))
+					shown = Shows(host, wizard.Value);
+				host.Kill();
+				host.WaitForExit();
+				Assert.True(shown, wizard.Key);
 			}
 
 			Setup(home, "uninstall", addin);

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -31,6 +32,13 @@ class SbaHost : Form
 		foreach (DataRow driverRow in company.Data.Tables["Drivers"].Rows)
 		{
 			Assembly assembly = Assembly.LoadFrom((string)driverRow["AssemblyPath"]);
+			// An assembly asked for by name that is not in the host's folder is found in the add-in's own.
+			string addInFolder = Path.GetDirectoryName(assembly.Location);
+			AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs e)
+			{
+				string path = Path.Combine(addInFolder, new AssemblyName(e.Name).Name + ".dll");
+				return File.Exists(path) ? Assembly.LoadFrom(path) : null;
+			};
 			IDriverFactoryV2 factory = (IDriverFactoryV2)Activator.CreateInstance(assembly.GetType((string)driverRow["FactoryType"]), true);
 			IUIAddInDriver driver = factory.LoadUIAddInDriver((Guid)driverRow["DriverGuid"]);
 			if (driver == null)
