@@ -64,5 +64,22 @@ namespace TimeImportAddin.Tests
 				Assert.False(wizard.Find<Label>("lblTimesheetName").Visible);
 			}
 		}
+
+		/// <summary>A report whose name matches nobody keeps the wizard on the customer page.</summary>
+		[Fact]
+		public void StaysOnTheCustomerPageWithoutAPerson()
+		{
+			Company company = Sandbox.NewCompany();
+			string file = new Sheet(Path.Combine(Sandbox.Output, "Templates", "Expense Report.xls")).Set("B3", "J. Smith")
+				.Set("A8", new DateTime(2026, 3, 2)).Set("B8", "Northwind Traders").Set("C8", "Website").Set("E8", 10).Save();
+			using (WizardDriver wizard = new WizardDriver(new ExpenseReport(new SBAData(company))))
+			{
+				wizard.Next();
+				wizard.Find<TextBox>("txtFile").Text = file;
+				wizard.Next(5);
+				Assert.Equal(new[] { "There was an error loading the expense report data." }, wizard.Messages);
+				Assert.True(wizard.Find<DataGridView>("customerMapGrid").Visible);
+			}
+		}
 	}
 }

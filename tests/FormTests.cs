@@ -70,6 +70,21 @@ namespace TimeImportAddin.Tests
 		}
 
 		[Fact]
+		public void TimeReportStaysOnTheMappingPageUntilItsCustomerIsChosen()
+		{
+			using (WizardDriver wizard = new WizardDriver(new TimeImportForm(new SBAData(company))))
+			{
+				wizard.Next(2);
+				wizard.Find<TextBox>("txtFile").Text = TimeReport();
+				wizard.Next();
+				wizard.Find<ComboBox>("cmbCustomers").SelectedIndex = -1;
+				wizard.Next();
+				Assert.Equal(new[] { "There was an error loading the timesheet data." }, wizard.Messages);
+				Assert.True(wizard.Find<DataGridView>("jobMapGrid").Visible);
+			}
+		}
+
+		[Fact]
 		public void ExcelTimeSheetForAnEmployeeBecomesTimeSlips()
 		{
 			WizardDriver wizard = new WizardDriver(new TimesheetTimeImportForm(new SBAData(company), false));
@@ -113,6 +128,28 @@ namespace TimeImportAddin.Tests
 			Assert.Equal(new[] { new DateTime(2026, 3, 2).ToShortDateString() + "-Posts", new DateTime(2026, 3, 3).ToShortDateString() + "-Posts" },
 				Array.ConvertAll(lines, l => (string)l["Description"]));
 			Assert.Equal(Sandbox.Id(company, "Jobs", "Fence"), lines[0]["Job"]);
+		}
+
+		/// <summary>A sheet's name that matches nobody keeps the wizard on the customer page until a person is chosen.</summary>
+		[Fact]
+		public void ExportedTimeSheetWaitsForAnUnmatchedPerson()
+		{
+			using (WizardDriver wizard = new WizardDriver(new TimesheetTimeImportForm(new SBAData(company), true)))
+			{
+				wizard.Next(2);
+				wizard.Find<TextBox>("txtFile").Text = ImportRuleTests.ExportedWeek("J. Smith",
+					new object[] { "Contoso Ltd", "Fence", "Posts", "Consulting", "Regular", 1, 8, 0, 0, 0, 0, 0, 0 });
+				wizard.Next(5);
+				Assert.Equal(new[] { "There was an error loading the timesheet data." }, wizard.Messages);
+				Assert.True(wizard.Find<DataGridView>("customerMapGrid").Visible);
+				wizard.Find<ComboBox>("cmbEmployee").SelectedValue = Sandbox.Id(company, "Employees", "Jane Smith");
+				wizard.Next(2);
+				wizard.Finish();
+			}
+
+			DataRow slip = Assert.Single(company.Data.Tables["TimeSlips"].Select());
+			Assert.Equal(Sandbox.Id(company, "Employees", "Jane Smith"), slip["Employee"]);
+			Assert.Equal(8m, slip["Duration"]);
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Configuration.Install;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -7,6 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
+using CustomActions;
 using Microsoft.BusinessSolutions.SmallBusinessAccounting;
 using Xunit;
 
@@ -94,6 +97,22 @@ namespace TimeImportAddin.Tests
 
 			Setup(home, "uninstall", addin);
 			Assert.Empty(new Company(books).Data.Tables["Drivers"].Rows);
+		}
+
+		[Fact]
+		public void SetupWithoutTheAddInsPathSaysItCannotRegisterOrRemoveIt()
+		{
+			RegisterAccountingAddin action = new RegisterAccountingAddin { Context = new InstallContext() };
+			IDictionary state = new Hashtable();
+			using (MessageCatcher catcher = new MessageCatcher())
+			{
+				action.Install(state);
+				action.Commit(state);
+				action.Uninstall(state);
+				Assert.Equal(2, catcher.Messages.Count);
+				Assert.StartsWith("The addin cannot be automatically registered.", catcher.Messages[0]);
+				Assert.StartsWith("The addin cannot be automatically removed.", catcher.Messages[1]);
+			}
 		}
 
 		[Fact]

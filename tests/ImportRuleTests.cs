@@ -34,7 +34,8 @@ namespace TimeImportAddin.Tests
 				string column = ((char)('B' + c)).ToString();
 				sheet.Name(c < names.Length ? names[c] : "Col_HoursDay" + (c - names.Length + 1), "$" + column + ":$" + column);
 				for (int i = 0; i < rows.Length; i++)
-					sheet.Set(column + (9 + i), rows[i][c]);
+					if (rows[i][c] != null)
+						sheet.Set(column + (9 + i), rows[i][c]);
 			}
 			return sheet.Set("A" + (9 + rows.Length), "Total").Save();
 		}
@@ -122,16 +123,19 @@ namespace TimeImportAddin.Tests
 			Assert.Equal(Sandbox.Id(company, "Jobs", "Fence"), lines[0]["Job"]);
 		}
 
+		/// <summary>Days left empty are days not worked; an item with no match is left for the preview.</summary>
 		[Fact]
 		public void ExportedWeekGivesOneRowPerDayWithHours()
 		{
-			ExportedTimesheet import = Open(new ExportedTimesheet(new SBAData(company)), ExportedWeek("Jane Smith",
-				new object[] { "Northwind Traders", "Website", "Build", "Consulting", "Regular", 1, 8, 0, 4, 0, 0, 0, 0 }));
-			Assert.Equal("Jane Smith", import.EmployeeName);
+			ExportedTimesheet import = Open(new ExportedTimesheet(new SBAData(company)), ExportedWeek("Jane Smith-Jones",
+				new object[] { "Northwind Traders", "Website", "Build", "Consulting", "Regular", 1, 8, 0, 4, null, null, null, null },
+				new object[] { "Contoso Ltd", "Fence", "Posts", "Gardening", "Regular", 1, null, null, null, null, null, 2, null }));
+			Assert.Equal("Jane Smith-Jones", import.EmployeeName);
 			import.LoadPreviewData();
-			Assert.Equal(new[] { new DateTime(2026, 3, 2), new DateTime(2026, 3, 4) },
+			Assert.Equal(new[] { new DateTime(2026, 3, 2), new DateTime(2026, 3, 4), new DateTime(2026, 3, 7) },
 				Array.ConvertAll(import.PreviewDataTable.Select(), r => (DateTime)r["TimeSlipDateTime"]));
-			Assert.Equal(new object[] { 8m, 4m }, Array.ConvertAll(import.PreviewDataTable.Select(), r => r["Hours"]));
+			Assert.Equal(new object[] { 8m, 4m, 2m }, Array.ConvertAll(import.PreviewDataTable.Select(), r => r["Hours"]));
+			Assert.Equal(DBNull.Value, import.PreviewDataTable[2]["ItemId"]);
 		}
 	}
 }

@@ -82,23 +82,22 @@ namespace CustomActions
 			bool error = false;
 			ISmallBusinessInstance instSBAppObjects;
 
-			// Locate the Loader.Loader class in the GAC
-			Assembly assLoader = Assembly.Load(loaderFULLNAME);
-			// The as cast gives null if the type cannot be created as an ILoader. Every company
-			// call below then throws into the inner catch, and the partial-failure message is
-			// shown.
-			ILoader loader = assLoader.CreateInstance(loaderNAMESPACE) as ILoader;
-
-			// Load the plugin assembly
-			string assemblyPath = Context.Parameters["Path"];
-			// Path comes from the installer context parameters. This load and the one above run
-			// outside the try, so a missing parameter or an unloadable assembly escapes Commit
-			// without a message.
-			Assembly pluginAssembly = Assembly.LoadFrom(assemblyPath);
-
 			// Get the instance of SBAppObjects for each SBC file
 			try
 			{
+				// Locate the Loader.Loader class in the GAC
+				Assembly assLoader = Assembly.Load(loaderFULLNAME);
+				// The as cast gives null if the type cannot be created as an ILoader. Every company
+				// call below then throws into the inner catch, and the partial-failure message is
+				// shown.
+				ILoader loader = assLoader.CreateInstance(loaderNAMESPACE) as ILoader;
+
+				// Load the plugin assembly
+				string assemblyPath = Context.Parameters["Path"];
+				// Path comes from the installer context parameters. A missing parameter, or a loader
+				// or plugin assembly that cannot be loaded, goes to the outer catch.
+				Assembly pluginAssembly = Assembly.LoadFrom(assemblyPath);
+
 				// Only *.sbc files directly inside Documents\Small Business Accounting\Companies
 				// are found. A missing folder goes to the outer catch. An empty folder registers
 				// nothing and shows no message.
@@ -146,19 +145,18 @@ namespace CustomActions
 
 			ISmallBusinessInstance instSBAppObjects;
 
-			// Locate the Loader.Loader class in the GAC
-			Assembly assLoader = Assembly.Load(loaderFULLNAME);
-			ILoader loader = assLoader.CreateInstance(loaderNAMESPACE) as ILoader;
-
-			// Load the plugin assembly
-			string assemblyPath = Context.Parameters["Path"];
-			// As in Commit, these loads run outside the try, so a missing Path parameter or a load
-			// failure escapes Uninstall.
-			Assembly pluginAssembly = Assembly.LoadFrom(assemblyPath);
-
 			// Get the instance of SBAppObjects for each SBC file
 			try
 			{
+				// Locate the Loader.Loader class in the GAC
+				Assembly assLoader = Assembly.Load(loaderFULLNAME);
+				ILoader loader = assLoader.CreateInstance(loaderNAMESPACE) as ILoader;
+
+				// Load the plugin assembly
+				string assemblyPath = Context.Parameters["Path"];
+				// As in Commit, a missing Path parameter or a load failure goes to the outer catch.
+				Assembly pluginAssembly = Assembly.LoadFrom(assemblyPath);
+
 				// Must match the folder and pattern used in Commit, or companies registered there
 				// are not unregistered here.
 				string[] sbcFileNames = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar + "Small Business Accounting" + Path.DirectorySeparatorChar + "Companies" + Path.DirectorySeparatorChar, "*.sbc");

@@ -140,15 +140,16 @@ namespace TimeImportAddin
                 {
                     this.Cursor = Cursors.WaitCursor;
 
-                    _import.employeeGuid = new Guid(cmbEmployee.SelectedValue.ToString());
-                    _import.financialAccountId = new Guid(cmbFinancialAccount.SelectedValue.ToString());
-
                     try
                     {
+                        // With nobody or no account selected this throws, and the wizard stays here.
+                        _import.employeeGuid = new Guid(cmbEmployee.SelectedValue.ToString());
+                        _import.financialAccountId = new Guid(cmbFinancialAccount.SelectedValue.ToString());
                         _import.LoadPreviewData();
                     }
                     catch (Exception)
                     {
+                        e.Cancel = true;
                         MessageBox.Show("There was an error loading the expense report data.");
                     }
                     finally

@@ -139,18 +139,21 @@ namespace TimeImportAddin
                         // this method is not passed to any form.
                         TimeImportForm fImportTime = new TimeImportForm(new SBAData(instance));
                         fImportTime.ShowDialog();
+                        fImportTime.Dispose();
                         fImportTime = null;
                         break;
                     case "Import_Time_Excel":
                         TimesheetTimeImportForm fImportTimesheet =
                             new TimesheetTimeImportForm(new SBAData(instance), false);
                         fImportTimesheet.ShowDialog();
+                        fImportTimesheet.Dispose();
                         fImportTimesheet = null;
                         break;
                     case "Import_Time_Exported":
                         TimesheetTimeImportForm fImportTimesheetImport =
                             new TimesheetTimeImportForm(new SBAData(instance), true);
                         fImportTimesheetImport.ShowDialog();
+                        fImportTimesheetImport.Dispose();
                         fImportTimesheetImport = null;
                         break;
                     case "Blank_Expense_Report":
@@ -164,6 +167,7 @@ namespace TimeImportAddin
                     case "Import_Expense_Report":
                         ExpenseReport fExpense = new ExpenseReport(new SBAData(instance));
                         fExpense.ShowDialog();
+                        fExpense.Dispose();
                         fExpense = null;
                         break;
                     case "Create_Excel_Time_Sheet":
@@ -174,6 +178,7 @@ namespace TimeImportAddin
                     case "About":
                         AboutBox fAbout = new AboutBox();
                         fAbout.ShowDialog();
+                        fAbout.Dispose();
                         fAbout = null;
                         break;
                     case "Help":

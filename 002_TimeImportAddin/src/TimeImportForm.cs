@@ -75,6 +75,9 @@ namespace TimeImportAddin
 				#region importtype
 				if (oldPage == importType && e.NewIndex > e.OldIndex)
 				{
+					// An earlier import object lets go of its workbook before it is replaced.
+					if (_import != null) { _import.Dispose(); }
+
 					if (rbEmployee.Checked)
 					{
 						lblEmployee.Text = "Employee";
@@ -173,7 +176,8 @@ namespace TimeImportAddin
 						Cursor = Cursors.WaitCursor;
 
 						// SelectedValue is the Guid given by ValueMember. With nothing selected
-						// this throws, and the catch below shows a message.
+						// this throws, and the catch below shows a message and keeps the wizard
+						// on this page.
 						_import.itemGuid = new Guid(cmbDefaultItemType.SelectedValue.ToString());
 						_import.payGuid = smallBusinessInstance.GetPayTypeByName("Regular");
 						_import.employeeGuid = new Guid(cmbEmployee.SelectedValue.ToString());
@@ -198,6 +202,7 @@ namespace TimeImportAddin
 					}
 					catch (System.Exception)
 					{
+						e.Cancel = true;
 						MessageBox.Show("There was an error loading the timesheet data.");
 					}
 					finally

@@ -58,10 +58,15 @@ namespace TimeImportAddin
             try
             {
                 // The import object is built only when leaving the type page forwards, and every
-                // later step reads it. Going back and forward again replaces it, and the grids are
-                // rebound to the new object's tables.
+                // later step reads it. Going back and forward again disposes and replaces it, and
+                // the grids are rebound to the new object's tables.
                 if (oldPage == importType && e.NewIndex > e.OldIndex)
                 {
+                    if (_import != null)
+                    {
+                        _import.Dispose();
+                    }
+
                     if (rbEmployee.Checked)
                     {
                         lblEmployee.Text = "Employee name from timesheet";
@@ -177,12 +182,13 @@ namespace TimeImportAddin
                 {
                     this.Cursor = Cursors.WaitCursor;
 
-                    // The person is read when leaving the customer page, so changes on the
-                    // employee page count up to this point.
-                    _import.employeeGuid = new Guid(cmbEmployee.SelectedValue.ToString());                    
-
                     try
                     {
+                        // The person is read when leaving the customer page, so changes on the
+                        // employee page count up to this point. With nobody selected this throws
+                        // into the catch below, which keeps the wizard on this page.
+                        _import.employeeGuid = new Guid(cmbEmployee.SelectedValue.ToString());
+
                         //do billable setting
                         if (rbKeepNonBillable.Checked)
                         {
@@ -203,6 +209,7 @@ namespace TimeImportAddin
                     }
                     catch (Exception err2)
                     {
+                        e.Cancel = true;
                         MessageBox.Show("There was an error loading the timesheet data.");
                     }
                     finally

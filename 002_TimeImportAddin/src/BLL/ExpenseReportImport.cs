@@ -176,10 +176,13 @@ namespace TimeImportAddin.BLL
                 PreviewDataTable.Clear();
 
                 Range timeData = (Range)Worksheet.get_Range("ExpenseData", _missing);
-                // The loop bounds and the end-of-data test must stay in step with LoadExcel, so
-                // both methods read the same rows. The demo limit is applied only in LoadExcel.
+                // The loop bounds, the demo limit and the end-of-data test must stay in step with
+                // LoadExcel, so both methods read the same rows.
                 for (int row = startRow; row < timeData.Rows.Count; row++)
                 {
+                    //in demo mode only do a few rows.
+                    if (TimeImportAddinClass.DemoMode && row > 3)
+                        break;
                     //hit the end of the data
                     if (GetCellText(row, dateColumn).ToLower() == "total" ||
                         GetCellText(row, dateColumn).ToLower() == "")

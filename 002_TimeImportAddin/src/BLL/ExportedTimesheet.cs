@@ -47,9 +47,10 @@ namespace TimeImportAddin.BLL
             {
                 Excel.Range firstColumn = ((Excel._Worksheet)Worksheet).get_Range("$A:$A", _missing);
                 // Row 2, column A must hold text with a dash before the employee name; with no
-                // dash the index fails and the error surfaces as an invalid format.
+                // dash the index fails and the error surfaces as an invalid format. Only the first
+                // dash splits, so a hyphenated name stays whole.
                 string weekString = ((Excel.Range)Worksheet.Rows.Cells[2, 1]).Text.ToString();
-                string[] splitWeekString = weekString.Split(new string[] { "-" }, StringSplitOptions.None);
+                string[] splitWeekString = weekString.Split(new string[] { "-" }, 2, StringSplitOptions.None);
                 EmployeeName = splitWeekString[1].Trim();
                 DataView JobAccounts = data.GetJobAccounts();
                 DataView ItemAccounts = data.GetItemAccounts(false);
@@ -147,6 +148,12 @@ namespace TimeImportAddin.BLL
                         break;
                     }
 
+                    // The same rows as LoadExcel, demo limit included.
+                    if (TimeImportAddinClass.DemoMode && rowCounter>3)
+                    {
+                        break;
+                    }
+
                     bool billable = false;
                     // Only a value of exactly 0 is non-billable; any other value, including an
                     // empty cell, counts as billable.
@@ -170,9 +177,10 @@ namespace TimeImportAddin.BLL
                         for (int day = 1; day <= 7; day++)
                         {
                             string hoursColumnString = dataRanges[hoursColumn].Replace("XXX", day.ToString());
-                            // An empty or non-numeric hours cell makes this conversion throw,
-                            // which aborts the whole preview as an invalid format.
-                            decimal hours = Convert.ToDecimal(this.GetCellText(rowCounter, hoursColumnString, true));
+                            // An empty hours cell is a day not worked. A non-numeric one makes this
+                            // conversion throw, which aborts the whole preview as an invalid format.
+                            string hoursText = this.GetCellText(rowCounter, hoursColumnString, true);
+                            decimal hours = hoursText == "" ? 0 : Convert.ToDecimal(hoursText);
                             if (hours > new decimal(0))
                             {
                                 PreviewData.PreviewDataTableRow newRow = PreviewDataTable.NewPreviewDataTableRow();
@@ -194,9 +202,12 @@ namespace TimeImportAddin.BLL
                                     newRow.CustomerId=CustomerMap.FindByName(this.GetCellText(rowCounter,customerColumn)).Guid;
                                 }
                                 newRow.EmployeeId = employeeGuid;
-                                // An unmatched item leaves a null Guid here, and reading it
-                                // throws, so every item must exist in accounting.
-                                newRow.ItemId = ItemListMap.FindByName(this.GetCellText(rowCounter, itemColumn)).Guid;
+                                // An unmatched item has a null Guid and leaves the row's item
+                                // empty, to be picked in the preview.
+                                if (!ItemListMap.FindByName(this.GetCellText(rowCounter, itemColumn)).IsGuidNull())
+                                {
+                                    newRow.ItemId = ItemListMap.FindByName(this.GetCellText(rowCounter, itemColumn)).Guid;
+                                }
                                 newRow.PayType = data.GetPayTypeByName(this.GetCellText(rowCounter, payColumn));
                                 newRow.Hours = hours;
                                 // Day 1 is the range start date, so with a start of 3 March the

@@ -81,7 +81,8 @@ namespace TimeImportAddin.BLL
             {
                 for (int r = startRow; r < Worksheet.Rows.Count; r++)
                 {
-                    if (Worksheet.Rows.Cells[r, 1].Text.ToString() != "")
+                    // The same rows as LoadExcel, demo limit included.
+                    if ((TimeImportAddinClass.DemoMode && r > 3 + startRow) || (Worksheet.Rows.Cells[r, 1].Text.ToString() != ""))
                     {
                         break;
                     }

@@ -134,7 +134,8 @@ namespace TimeImportAddin.BLL
 
                 for (int rowCount = 1; rowCount < r.Rows.Count; rowCount++)
                 {
-                    if (GetCellText(rowCount, dateColumn).ToLower() == "total" || GetCellText(rowCount, dateColumn).ToLower() == "")
+                    // The same rows as LoadExcel, demo limit included.
+                    if ((TimeImportAddinClass.DemoMode && rowCount > 3) || (GetCellText(rowCount, dateColumn).ToLower() == "total" || GetCellText(rowCount, dateColumn).ToLower() == ""))
                     {
                         break;
                     }
@@ -177,7 +178,11 @@ namespace TimeImportAddin.BLL
                         }
                         prow.EmployeeId = employeeGuid;
 
-                        prow.ItemId = ItemListMap.FindByName(GetCellText(rowCount, itemColumn)).Guid;
+                        // An unmatched item leaves the row's item empty, to be picked in the preview.
+                        if (!ItemListMap.FindByName(GetCellText(rowCount, itemColumn)).IsGuidNull())
+                        {
+                            prow.ItemId = ItemListMap.FindByName(GetCellText(rowCount, itemColumn)).Guid;
+                        }
 
                         prow.PayType = data.GetPayTypeByName(GetCellText(rowCount, payColumn));
                         // Hours or dates that fail to convert end up as

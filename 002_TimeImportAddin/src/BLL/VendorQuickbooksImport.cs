@@ -55,7 +55,7 @@ namespace TimeImportAddin.BLL
                 {
                     // Lines are created through the bill, so nothing is kept until the bill is
                     // saved.
-                    IItemLineV2 line = (IItemLineV2)bill.CreateVendorBillLine(DocumentLineType.Item);
+                    IItemLineV2 line = (IItemLineV2)bill.CreateVendorBillLine(DocumentLineType.ItemLine);
 
                     // load job account based on guid
                     if (!PreviewDataTable[i].IsJobIdNull())
