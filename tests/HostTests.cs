@@ -62,7 +62,7 @@ namespace TimeImportAddin.Tests
 			Directory.CreateDirectory(companies);
 			string books = Path.Combine(companies, "Books.sbc");
 			File.Copy(Path.Combine(Sandbox.Repo, "stubs", "Sample Company.sbc"), books);
-			string addin = Built("002_TimeImportAddin/src", "TimeImportAddin.dll");
+			string addin = Built("TimeImportAddin", "TimeImportAddin.dll");
 			string installed = Path.GetDirectoryName(addin);
 
 			Setup(home, "install", addin);
