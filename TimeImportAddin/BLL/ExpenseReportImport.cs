@@ -89,7 +89,7 @@ namespace TimeImportAddin.BLL
             {
                 // The workbook must define the named ranges "ExpenseData" and "EmployeeName"; if
                 // either is missing, the failure is rethrown as InvalidExcelFormatException.
-                Range timeData = (Range)Worksheet.get_Range("ExpenseData", _missing);
+                Range timeData = Worksheet.get_Range("ExpenseData", _missing);
                 EmployeeName = Worksheet.get_Range("EmployeeName", _missing).Text.ToString();
 
                 //load the list of jobs from the timesheet into the datatable
@@ -175,7 +175,7 @@ namespace TimeImportAddin.BLL
                 //clear the preview datatable
                 PreviewDataTable.Clear();
 
-                Range timeData = (Range)Worksheet.get_Range("ExpenseData", _missing);
+                Range timeData = Worksheet.get_Range("ExpenseData", _missing);
                 // The loop bounds, the demo limit and the end-of-data test must stay in step with
                 // LoadExcel, so both methods read the same rows.
                 for (int row = startRow; row < timeData.Rows.Count; row++)

@@ -172,7 +172,7 @@ namespace TimeImportAddin.BLL
                     {
                         billable = true;
                     }
-                    if ((billable || (this.billableTreatment == BillableTreatment.Keep)))
+                    if (billable || (this.billableTreatment == BillableTreatment.Keep))
                     {
                         for (int day = 1; day <= 7; day++)
                         {
@@ -181,7 +181,7 @@ namespace TimeImportAddin.BLL
                             // conversion throw, which aborts the whole preview as an invalid format.
                             string hoursText = this.GetCellText(rowCounter, hoursColumnString, true);
                             decimal hours = hoursText == "" ? 0 : Convert.ToDecimal(hoursText);
-                            if (hours > new decimal(0))
+                            if (hours > 0)
                             {
                                 PreviewData.PreviewDataTableRow newRow = PreviewDataTable.NewPreviewDataTableRow();
                                 newRow.Description = this.GetCellText(rowCounter, descriptionColumn);
@@ -212,7 +212,7 @@ namespace TimeImportAddin.BLL
                                 newRow.Hours = hours;
                                 // Day 1 is the range start date, so with a start of 3 March the
                                 // day 3 column lands on 5 March.
-                                newRow.TimeSlipDateTime = timeSlipDate.AddDays((day - 1));
+                                newRow.TimeSlipDateTime = timeSlipDate.AddDays(day - 1);
                                 newRow.Billable = billable;
                                 PreviewDataTable.AddPreviewDataTableRow(newRow);
                             }

@@ -117,7 +117,7 @@ namespace TimeImportAddin.BLL
 			dv.RowFilter = "AccountType='Service Item'";
 			foreach(DataRowView ndv in dv)
 			{
-				IServiceItemAccountV2 si = (IServiceItemAccountV2)SmallBusinessInstance.ItemAccounts.GetByDataRow((DataRow)ndv.Row);
+				IServiceItemAccountV2 si = (IServiceItemAccountV2)SmallBusinessInstance.ItemAccounts.GetByDataRow(ndv.Row);
 				if(si.IsPurchased || !sellOnly)
 				{
 					dt.AddItemListRow(si.Name, si.Guid);
@@ -193,7 +193,7 @@ namespace TimeImportAddin.BLL
 				DataView dv = SmallBusinessInstance.FinancialAccounts.DataView;
 				foreach(DataRowView df in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow((DataRow)df.Row);
+					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
 					if(df2.AccountType == AccountType.Income)
 					{
 						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
@@ -202,7 +202,7 @@ namespace TimeImportAddin.BLL
 
 				foreach(DataRowView df in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow((DataRow)df.Row);
+					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
 					if(df2.AccountType == AccountType.LiabilityCredit)
 					{
 						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
@@ -211,7 +211,7 @@ namespace TimeImportAddin.BLL
 
 				foreach(DataRowView df in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow((DataRow)df.Row);
+					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
 					if((df2.AccountType == AccountType.Asset) && (df2.FinancialAccountType == FinancialAccountType.BankType))
 					{
 						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
@@ -220,7 +220,7 @@ namespace TimeImportAddin.BLL
 
 				foreach(DataRowView df in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow((DataRow)df.Row);
+					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
 					if((df2.AccountType == AccountType.Asset) && (df2.FinancialAccountType == FinancialAccountType.OtherCurrentAset))
 					{
 						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);

@@ -39,7 +39,7 @@ namespace TimeImportAddin.BLL
             base.LoadExcel();
             try
             {
-                Range r = (Range)Worksheet.get_Range("TimeCardData", _missing);
+                Range r = Worksheet.get_Range("TimeCardData", _missing);
 
                 EmployeeName = Worksheet.get_Range("EmployeeName", _missing).Text.ToString();
 
@@ -130,7 +130,7 @@ namespace TimeImportAddin.BLL
             PreviewDataTable.Clear();
             try
             {
-                Range r = (Range)Worksheet.get_Range("TimeCardData", _missing);
+                Range r = Worksheet.get_Range("TimeCardData", _missing);
 
                 for (int rowCount = 1; rowCount < r.Rows.Count; rowCount++)
                 {
@@ -170,7 +170,7 @@ namespace TimeImportAddin.BLL
                             prow.JobId = JobListTable.FindByName(JobName).Guid;
                             // A matched job decides the customer, and the customer column is used
                             // only when the job has no Guid.
-                            prow.CustomerId = data.GetCustomerGuidbyJobGuid((Guid)prow.JobId);
+                            prow.CustomerId = data.GetCustomerGuidbyJobGuid(prow.JobId);
                         }
                         else if (!CustomerMap.FindByName(GetCellText(rowCount, customerColumn)).IsGuidNull())
                         {

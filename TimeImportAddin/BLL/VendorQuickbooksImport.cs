@@ -29,8 +29,8 @@ namespace TimeImportAddin.BLL
                 if (bill.VendorAccount.CustomerVendorAddresses.Count > 0)
                 {
                     ICustomerVendorAddress addy = (ICustomerVendorAddress)bill.VendorAccount.CustomerVendorAddresses.ChildList[0];
-                    bill.VendorAddress = (IAddress)addy;
-                    bill.BillingAddress = (IAddress)addy; // copy the vendor address to the billing address
+                    bill.VendorAddress = addy;
+                    bill.BillingAddress = addy; // copy the vendor address to the billing address
                 }
 
                 if (bill.VendorAccount.CustomerVendorPhones.Count > 0)
