@@ -115,10 +115,9 @@ namespace TimeImportAddin.BLL
                     }
 
                     //load the job data into the joblist
-                    string jobName = "";
                     // Jobs are keyed as "Customer->Job", for example "Acme->Audit". The same job
                     // name under two customers therefore gives two separate entries.
-                    jobName = GetCellText(row, customerColumn) +
+                    string jobName = GetCellText(row, customerColumn) +
                         "->" + GetCellText(row, jobColumn);
                     // Each name is added only once. Without a match in the job list, the row keeps
                     // a null Guid so the user can map it later.
@@ -135,8 +134,7 @@ namespace TimeImportAddin.BLL
                     }
 
                     //load the customer data
-                    string customerName = "";
-                    customerName = GetCellText(row, customerColumn);
+                    string customerName = GetCellText(row, customerColumn);
                     // Customers are tracked separately so a row can still get a customer when its
                     // job is not mapped.
                     if (CustomerMap.FindByName(customerName) == null)
@@ -190,14 +188,12 @@ namespace TimeImportAddin.BLL
                         break;
                     }
 
-                    string caseName = String.Empty;
-                    string description = String.Empty;
                     Guid jobId = Guid.Empty;
                     Guid customerId = Guid.Empty;
                     bool billable = false;
 
 
-                    caseName = GetCellText(row, customerColumn) + "->" +
+                    string caseName = GetCellText(row, customerColumn) + "->" +
                         GetCellText(row, jobColumn);
 
                     //load job
@@ -214,7 +210,7 @@ namespace TimeImportAddin.BLL
                     }
 
                     //load description
-                    description = GetCellText(row, descriptionColumn);
+                    string description = GetCellText(row, descriptionColumn);
 
                     //load the date
                     DateTime date = Convert.ToDateTime(GetCellText(row, dateColumn));

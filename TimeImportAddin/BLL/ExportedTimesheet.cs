@@ -73,10 +73,9 @@ namespace TimeImportAddin.BLL
                         }
                     }
 
-                    string JobName="";
                     // Jobs are keyed as customer->job, so the same job name under two customers
                     // stays two entries and must match that full name in the job accounts.
-                    JobName=GetCellText(rowCounter,customerColumn)+"->"+GetCellText(rowCounter,jobColumn);
+                    string JobName=GetCellText(rowCounter,customerColumn)+"->"+GetCellText(rowCounter,jobColumn);
                     if(JobListTable.FindByName(JobName)==null)
                     {
                         ItemData.ItemListRow row=JobListTable.NewItemListRow();
@@ -87,8 +86,7 @@ namespace TimeImportAddin.BLL
                         }
                         JobListTable.AddItemListRow(row);
                     }
-                    string CustomerName="";
-                    CustomerName=GetCellText(rowCounter,customerColumn);
+                    string CustomerName=GetCellText(rowCounter,customerColumn);
                     if(CustomerMap.FindByName(CustomerName)==null)
                     {
                         ItemData.ItemListRow row=CustomerMap.NewItemListRow();
@@ -99,8 +97,7 @@ namespace TimeImportAddin.BLL
                         }
                         CustomerMap.AddItemListRow(row);
                     }
-                    string ItemName="";
-                    ItemName=GetCellText(rowCounter,itemColumn);
+                    string ItemName=GetCellText(rowCounter,itemColumn);
                     if(ItemListMap.FindByName(ItemName)==null)
                     {
                         ItemData.ItemListRow row=ItemListMap.NewItemListRow();
@@ -125,7 +122,6 @@ namespace TimeImportAddin.BLL
             {
                 throw new InvalidExcelFormatException(Ex);
             }
-            return;
         }
 
         /// <summary>
@@ -185,8 +181,7 @@ namespace TimeImportAddin.BLL
                             {
                                 PreviewData.PreviewDataTableRow newRow = PreviewDataTable.NewPreviewDataTableRow();
                                 newRow.Description = this.GetCellText(rowCounter, descriptionColumn);
-                                string jobName = "";
-                                jobName = this.GetCellText(rowCounter,customerColumn)+"->"+this.GetCellText(rowCounter,jobColumn);
+                                string jobName = this.GetCellText(rowCounter,customerColumn)+"->"+this.GetCellText(rowCounter,jobColumn);
                                 // The job key was added during LoadExcel, so this lookup assumes
                                 // LoadExcel ran first on the same sheet; if it did not, the lookup
                                 // result is null.
@@ -233,7 +228,6 @@ namespace TimeImportAddin.BLL
             {
                 throw new InvalidExcelFormatException(Ex);
             }
-            return;
         }
 
     }

@@ -48,9 +48,7 @@ namespace TimeImportAddin.BLL
                         break;
                     }
 
-                    string job = "";
-
-                    job = Worksheet.Rows.Cells[r, jobColumn].Text.ToString();
+                    string job = Worksheet.Rows.Cells[r, jobColumn].Text.ToString();
 
                     // Each job name is added once; repeated entries reuse the existing row. A
                     // blank job cell still adds one row with an empty name.
@@ -114,9 +112,7 @@ namespace TimeImportAddin.BLL
 
                         previewdata.Description = Worksheet.Rows.Cells[r, descriptionColumn].Text.ToString();
 
-                        string job = "";
-
-                        job = Worksheet.Rows.Cells[r, jobColumn].Text.ToString();
+                        string job = Worksheet.Rows.Cells[r, jobColumn].Text.ToString();
 
                         // Relies on LoadExcel having added every job name; a job not in the table
                         // makes FindByName return null and the dereference throw.

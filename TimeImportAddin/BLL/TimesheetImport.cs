@@ -58,11 +58,10 @@ namespace TimeImportAddin.BLL
                     {
                         break;
                     }
-                    string JobName = "";
                     // Jobs are keyed by customer and job together, so job "Fence" under customer
                     // "North" becomes "North->Fence" and the same job name under two customers
                     // stays separate.
-                    JobName = GetCellText(rowCount, customerColumn) + "->" + GetCellText(rowCount, jobColumn);
+                    string JobName = GetCellText(rowCount, customerColumn) + "->" + GetCellText(rowCount, jobColumn);
                     if (JobListTable.FindByName(JobName) == null)
                     {
                         ItemData.ItemListRow loadedRow = JobListTable.NewItemListRow();
@@ -76,8 +75,7 @@ namespace TimeImportAddin.BLL
                         JobListTable.AddItemListRow(loadedRow);
                     }
 
-                    string CustomerName = "";
-                    CustomerName = GetCellText(rowCount, customerColumn);
+                    string CustomerName = GetCellText(rowCount, customerColumn);
                     if (CustomerMap.FindByName(CustomerName) == null)
                     {
                         ItemData.ItemListRow loadedRow = CustomerMap.NewItemListRow();
@@ -89,8 +87,7 @@ namespace TimeImportAddin.BLL
                         CustomerMap.AddItemListRow(loadedRow);
                     }
 
-                    string ItemName = "";
-                    ItemName = GetCellText(rowCount, itemColumn);
+                    string ItemName = GetCellText(rowCount, itemColumn);
                     if (ItemListMap.FindByName(ItemName) == null)
                     {
                         ItemData.ItemListRow loadedRow = ItemListMap.NewItemListRow();
@@ -163,8 +160,7 @@ namespace TimeImportAddin.BLL
                     {
                         PreviewData.PreviewDataTableRow prow = PreviewDataTable.NewPreviewDataTableRow();
                         prow.Description = GetCellText(rowCount, descriptionColumn);
-                        string JobName = "";
-                        JobName = GetCellText(rowCount, customerColumn) + "->" + GetCellText(rowCount, jobColumn);
+                        string JobName = GetCellText(rowCount, customerColumn) + "->" + GetCellText(rowCount, jobColumn);
                         if (!JobListTable.FindByName(JobName).IsGuidNull())
                         {
                             prow.JobId = JobListTable.FindByName(JobName).Guid;
