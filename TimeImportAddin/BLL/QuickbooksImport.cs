@@ -87,9 +87,8 @@ namespace TimeImportAddin.BLL
 
                     bool billable = false;
 
-                    // Reads fixed column 6 rather than billableColumn; only "yes" in any case
-                    // counts as billable.
-                    if (Worksheet.Rows.Cells[r, 6].Text.ToString().ToUpper() == "YES")
+                    // Only "yes" in any case counts as billable.
+                    if (Worksheet.Rows.Cells[r, billableColumn].Text.ToString().ToUpper() == "YES")
                     {
                         billable = true;
                     }
@@ -131,11 +130,11 @@ namespace TimeImportAddin.BLL
                         previewdata.ItemId = itemGuid;
                         previewdata.PayType = payGuid;
 
-                        // Hours and date also use fixed columns 5 and 2; text that cannot be
-                        // converted throws and becomes a format exception.
-                        previewdata.Hours = Convert.ToDecimal(Worksheet.Rows.Cells[r, 5].Text.ToString());
+                        // Hours or a date that cannot be converted throws and becomes a format
+                        // exception.
+                        previewdata.Hours = Convert.ToDecimal(Worksheet.Rows.Cells[r, hoursColumn].Text.ToString());
 
-                        previewdata.TimeSlipDateTime = Convert.ToDateTime(Worksheet.Rows.Cells[r, 2].Text.ToString());
+                        previewdata.TimeSlipDateTime = Convert.ToDateTime(Worksheet.Rows.Cells[r, dateColumn].Text.ToString());
 
                         PreviewDataTable.AddPreviewDataTableRow(previewdata);
                     }
