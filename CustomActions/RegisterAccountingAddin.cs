@@ -58,7 +58,7 @@ namespace CustomActions
 		/// <summary>
 		/// Full name of the loader class in the loader assembly
 		/// </summary>
-		private const string loaderNAMESPACE = "Microsoft.BusinessSolutions.SmallBusinessAccounting.Loader.Loader";
+		private const string loaderCLASSNAME = "Microsoft.BusinessSolutions.SmallBusinessAccounting.Loader.Loader";
 		#endregion		
 
 		/// <summary>
@@ -86,11 +86,11 @@ namespace CustomActions
 			try
 			{
 				// Locate the Loader.Loader class in the GAC
-				Assembly assLoader = Assembly.Load(loaderFULLNAME);
+				Assembly loaderAssembly = Assembly.Load(loaderFULLNAME);
 				// The as cast gives null if the type cannot be created as an ILoader. Every company
 				// call below then throws into the inner catch, and the partial-failure message is
 				// shown.
-				ILoader loader = assLoader.CreateInstance(loaderNAMESPACE) as ILoader;
+				ILoader loader = loaderAssembly.CreateInstance(loaderCLASSNAME) as ILoader;
 
 				// Load the plugin assembly
 				string assemblyPath = Context.Parameters["Path"];
@@ -149,8 +149,8 @@ namespace CustomActions
 			try
 			{
 				// Locate the Loader.Loader class in the GAC
-				Assembly assLoader = Assembly.Load(loaderFULLNAME);
-				ILoader loader = assLoader.CreateInstance(loaderNAMESPACE) as ILoader;
+				Assembly loaderAssembly = Assembly.Load(loaderFULLNAME);
+				ILoader loader = loaderAssembly.CreateInstance(loaderCLASSNAME) as ILoader;
 
 				// Load the plugin assembly
 				string assemblyPath = Context.Parameters["Path"];

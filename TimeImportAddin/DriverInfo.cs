@@ -23,13 +23,13 @@ namespace TimeImportAddin
 		/// The values are stored as given, with no checks, so null names or types reach the host
 		/// unchanged.
 		/// </summary>
-		public DriverInfo(string addInName, string description, DriverType driverType, Guid driverGuid, string DriverInstanceTypeFullName, Guid ownerGuid, Type[] appliedTypes, bool isForPayingBills, string methodName)
+		public DriverInfo(string addInName, string description, DriverType driverType, Guid driverGuid, string driverInstanceTypeFullName, Guid ownerGuid, Type[] appliedTypes, bool isForPayingBills, string methodName)
 		{
 			this.instAddInName = addInName;
 			this.instDescription = description;
 			this.instDriverType = driverType;
 			this.instDriverGuid = driverGuid;
-			this.instDriverTypeFullName = DriverInstanceTypeFullName;
+			this.instDriverTypeFullName = driverInstanceTypeFullName;
 			this.instOwnerGuid = ownerGuid;
 			this.instAppliedTypes = appliedTypes;
 			this.instIsForPayingBills = isForPayingBills;

@@ -137,7 +137,7 @@ namespace TimeImportAddin
             this.JobId});
 			resources.ApplyResources(this.jobMapGrid, "jobMapGrid");
 			this.jobMapGrid.Name = "jobMapGrid";
-			this.jobMapGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.jobMapGrid_DataError_1);
+			this.jobMapGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.jobMapGrid_DataError);
 			// 
 			// ProjectName
 			// 

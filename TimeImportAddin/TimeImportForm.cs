@@ -235,7 +235,7 @@ namespace TimeImportAddin
 
 		}
 
-		private void jobMapGrid_DataError_1(object sender, DataGridViewDataErrorEventArgs e)
+		private void jobMapGrid_DataError(object sender, DataGridViewDataErrorEventArgs e)
 		{
 
 		}

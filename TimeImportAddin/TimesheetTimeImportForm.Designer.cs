@@ -432,8 +432,8 @@ namespace TimeImportAddin
             this.Controls.Add(this.wizard1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "TimesheetTimeImportForm";
-            this.Load += new System.EventHandler(this.TimeImportForm_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.TimeImportForm_FormClosed);
+            this.Load += new System.EventHandler(this.TimesheetTimeImportForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.TimesheetTimeImportForm_FormClosed);
             this.settingsPage.ResumeLayout(false);
             this.settingsPage.PerformLayout();
             this.employeeMapping.ResumeLayout(false);

@@ -15,22 +15,22 @@ namespace TimeImportAddin
         public TimesheetTimeImportForm(SBAData sbaObjects, bool exported)
         {
             smallBusinessInstance = sbaObjects;
-            TimeImportForm_Initialize();
+            TimesheetTimeImportForm_Initialize();
             // This is only read at the page switch, where it chooses between the exported and
             // plain import types.
             this.m_exported = exported;
         }
 
-        internal void TimeImportForm_Initialize()
+        internal void TimesheetTimeImportForm_Initialize()
         {            
             InitializeComponent();            
         }
 
-        private void TimeImportForm_Load(System.Object sender, System.EventArgs e)
+        private void TimesheetTimeImportForm_Load(System.Object sender, System.EventArgs e)
         {            
         }
 
-        private void TimeImportForm_FormClosed(System.Object sender, System.Windows.Forms.FormClosedEventArgs e)
+        private void TimesheetTimeImportForm_FormClosed(System.Object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             // This is null when the wizard closes before the type page has been left forwards.
             if (_import != null)
@@ -120,21 +120,21 @@ namespace TimeImportAddin
 
                     dataGridView1.DataSource = _import.PreviewDataTable;
 
-                    DataGridViewComboBoxColumn col2 = (DataGridViewComboBoxColumn)dataGridView1.Columns["jobIdDataGridViewTextBoxColumn"];
+                    DataGridViewComboBoxColumn colPreviewJob = (DataGridViewComboBoxColumn)dataGridView1.Columns["jobIdDataGridViewTextBoxColumn"];
 
-                    col2.DataSource = smallBusinessInstance.GetJobAccounts();
-                    col2.DisplayMember = "Name";
-                    col2.ValueMember = "Guid";
+                    colPreviewJob.DataSource = smallBusinessInstance.GetJobAccounts();
+                    colPreviewJob.DisplayMember = "Name";
+                    colPreviewJob.ValueMember = "Guid";
 
-                    DataGridViewComboBoxColumn col3 = (DataGridViewComboBoxColumn)dataGridView1.Columns["payTypeDataGridViewTextBoxColumn"];
-                    col3.DataSource = smallBusinessInstance.GetPayTypes();
-                    col3.DisplayMember = "Name";
-                    col3.ValueMember = "Guid";
+                    DataGridViewComboBoxColumn colPayType = (DataGridViewComboBoxColumn)dataGridView1.Columns["payTypeDataGridViewTextBoxColumn"];
+                    colPayType.DataSource = smallBusinessInstance.GetPayTypes();
+                    colPayType.DisplayMember = "Name";
+                    colPayType.ValueMember = "Guid";
 
-                    DataGridViewComboBoxColumn col4 = (DataGridViewComboBoxColumn)dataGridView1.Columns["itemIdDataGridViewTextBoxColumn"];
-                    col4.DataSource = smallBusinessInstance.GetItemAccounts(false);
-                    col4.DisplayMember = "Name";
-                    col4.ValueMember = "Guid";
+                    DataGridViewComboBoxColumn colPreviewItem = (DataGridViewComboBoxColumn)dataGridView1.Columns["itemIdDataGridViewTextBoxColumn"];
+                    colPreviewItem.DataSource = smallBusinessInstance.GetItemAccounts(false);
+                    colPreviewItem.DisplayMember = "Name";
+                    colPreviewItem.ValueMember = "Guid";
 
                     
                 }
@@ -207,7 +207,7 @@ namespace TimeImportAddin
 
                         _import.LoadPreviewData();                       
                     }
-                    catch (Exception err2)
+                    catch (Exception)
                     {
                         e.Cancel = true;
                         MessageBox.Show("There was an error loading the timesheet data.");
@@ -227,7 +227,7 @@ namespace TimeImportAddin
                     this.Cursor = Cursors.Default;
                 }
             }
-            catch (Exception eOuter)
+            catch (Exception)
             {
                 MessageBox.Show("An unexpected error has occured during the import.");
                 this.Close();
@@ -272,10 +272,10 @@ namespace TimeImportAddin
                 colJob.ValueMember = "Guid";
 
                 //now on these columns:               
-                DataGridViewComboBoxColumn col2 = (DataGridViewComboBoxColumn)dataGridView1.Columns["jobIdDataGridViewTextBoxColumn"];
-                col2.DataSource = dv;
-                col2.DisplayMember = "Name";
-                col2.ValueMember = "Guid";
+                DataGridViewComboBoxColumn colPreviewJob = (DataGridViewComboBoxColumn)dataGridView1.Columns["jobIdDataGridViewTextBoxColumn"];
+                colPreviewJob.DataSource = dv;
+                colPreviewJob.DisplayMember = "Name";
+                colPreviewJob.ValueMember = "Guid";
             }
         }
 
@@ -296,10 +296,10 @@ namespace TimeImportAddin
                 colCust.DisplayMember = "Name";
                 colCust.ValueMember = "Guid";                
 
-                DataGridViewComboBoxColumn col2 = (DataGridViewComboBoxColumn)dataGridView1.Columns["comboCustomerId"];
-                col2.DataSource = dv;
-                col2.DisplayMember = "Name";
-                col2.ValueMember = "Guid";
+                DataGridViewComboBoxColumn colPreviewCust = (DataGridViewComboBoxColumn)dataGridView1.Columns["comboCustomerId"];
+                colPreviewCust.DataSource = dv;
+                colPreviewCust.DisplayMember = "Name";
+                colPreviewCust.ValueMember = "Guid";
             }
         }
 

@@ -89,7 +89,7 @@ namespace TimeImportAddin.BLL
             {
                 // The workbook must define the named ranges "ExpenseData" and "EmployeeName"; if
                 // either is missing, the failure is rethrown as InvalidExcelFormatException.
-                Range timeData = Worksheet.get_Range("ExpenseData", _missing);
+                Range expenseData = Worksheet.get_Range("ExpenseData", _missing);
                 EmployeeName = Worksheet.get_Range("EmployeeName", _missing).Text.ToString();
 
                 //load the list of jobs from the timesheet into the datatable
@@ -102,7 +102,7 @@ namespace TimeImportAddin.BLL
 
 
                 // Uses "<" rather than "<=", so the last row of the named range is never read.
-                for (int row = startRow; row < timeData.Rows.Count; row++)
+                for (int row = startRow; row < expenseData.Rows.Count; row++)
                 {
                     //in demo mode only do a few rows.
                     if (TimeImportAddinClass.DemoMode && row > 3)
@@ -173,10 +173,10 @@ namespace TimeImportAddin.BLL
                 //clear the preview datatable
                 PreviewDataTable.Clear();
 
-                Range timeData = Worksheet.get_Range("ExpenseData", _missing);
+                Range expenseData = Worksheet.get_Range("ExpenseData", _missing);
                 // The loop bounds, the demo limit and the end-of-data test must stay in step with
                 // LoadExcel, so both methods read the same rows.
-                for (int row = startRow; row < timeData.Rows.Count; row++)
+                for (int row = startRow; row < expenseData.Rows.Count; row++)
                 {
                     //in demo mode only do a few rows.
                     if (TimeImportAddinClass.DemoMode && row > 3)
@@ -193,13 +193,13 @@ namespace TimeImportAddin.BLL
                     bool billable = false;
 
 
-                    string caseName = GetCellText(row, customerColumn) + "->" +
+                    string jobName = GetCellText(row, customerColumn) + "->" +
                         GetCellText(row, jobColumn);
 
                     //load job
-                    if (!JobListTable.FindByName(caseName).IsGuidNull())
+                    if (!JobListTable.FindByName(jobName).IsGuidNull())
                     {
-                        jobId = JobListTable.FindByName(caseName).Guid;
+                        jobId = JobListTable.FindByName(jobName).Guid;
                         // When the job is mapped, the customer comes from the job, not from the
                         // customer column.
                         customerId = data.GetCustomerGuidbyJobGuid(jobId);

@@ -115,9 +115,9 @@ namespace TimeImportAddin.BLL
 			DataView dv = SmallBusinessInstance.ItemAccounts.DataView;
 			ItemData.ItemListDataTable dt = new ItemData.ItemListDataTable();
 			dv.RowFilter = "AccountType='Service Item'";
-			foreach(DataRowView ndv in dv)
+			foreach(DataRowView itemRow in dv)
 			{
-				IServiceItemAccountV2 si = (IServiceItemAccountV2)SmallBusinessInstance.ItemAccounts.GetByDataRow(ndv.Row);
+				IServiceItemAccountV2 si = (IServiceItemAccountV2)SmallBusinessInstance.ItemAccounts.GetByDataRow(itemRow.Row);
 				if(si.IsPurchased || !sellOnly)
 				{
 					dt.AddItemListRow(si.Name, si.Guid);
@@ -191,39 +191,39 @@ namespace TimeImportAddin.BLL
 				m_financialAccts = new ItemData.ItemListDataTable();
 
 				DataView dv = SmallBusinessInstance.FinancialAccounts.DataView;
-				foreach(DataRowView df in dv)
+				foreach(DataRowView accountRow in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
-					if(df2.AccountType == AccountType.Income)
+					IFinancialAccount account = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(accountRow.Row);
+					if(account.AccountType == AccountType.Income)
 					{
-						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
+						m_financialAccts.AddItemListRow(account.Name, account.Guid);
 					}
 				}
 
-				foreach(DataRowView df in dv)
+				foreach(DataRowView accountRow in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
-					if(df2.AccountType == AccountType.LiabilityCredit)
+					IFinancialAccount account = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(accountRow.Row);
+					if(account.AccountType == AccountType.LiabilityCredit)
 					{
-						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
+						m_financialAccts.AddItemListRow(account.Name, account.Guid);
 					}
 				}
 
-				foreach(DataRowView df in dv)
+				foreach(DataRowView accountRow in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
-					if((df2.AccountType == AccountType.Asset) && (df2.FinancialAccountType == FinancialAccountType.BankType))
+					IFinancialAccount account = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(accountRow.Row);
+					if((account.AccountType == AccountType.Asset) && (account.FinancialAccountType == FinancialAccountType.BankType))
 					{
-						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
+						m_financialAccts.AddItemListRow(account.Name, account.Guid);
 					}
 				}
 
-				foreach(DataRowView df in dv)
+				foreach(DataRowView accountRow in dv)
 				{
-					IFinancialAccount df2 = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(df.Row);
-					if((df2.AccountType == AccountType.Asset) && (df2.FinancialAccountType == FinancialAccountType.OtherCurrentAset))
+					IFinancialAccount account = (IFinancialAccount)SmallBusinessInstance.FinancialAccounts.GetByDataRow(accountRow.Row);
+					if((account.AccountType == AccountType.Asset) && (account.FinancialAccountType == FinancialAccountType.OtherCurrentAset))
 					{
-						m_financialAccts.AddItemListRow(df2.Name, df2.Guid);
+						m_financialAccts.AddItemListRow(account.Name, account.Guid);
 					}
 				}
 			}

@@ -39,7 +39,7 @@ namespace TimeImportAddin.BLL
             base.LoadExcel();
             try
             {
-                Range r = Worksheet.get_Range("TimeCardData", _missing);
+                Range timeCardData = Worksheet.get_Range("TimeCardData", _missing);
 
                 EmployeeName = Worksheet.get_Range("EmployeeName", _missing).Text.ToString();
 
@@ -50,7 +50,7 @@ namespace TimeImportAddin.BLL
                 DataView CustomerNameDV = data.GetCustomerAccounts();
 
                 //Create Job List
-                for (int rowCount = 1; rowCount < r.Rows.Count; rowCount++)
+                for (int rowCount = 1; rowCount < timeCardData.Rows.Count; rowCount++)
                 {
                     // Rows stop at the first date cell that reads "total" in any case, or is
                     // empty. Demo mode maps only the first three rows.
@@ -127,9 +127,9 @@ namespace TimeImportAddin.BLL
             PreviewDataTable.Clear();
             try
             {
-                Range r = Worksheet.get_Range("TimeCardData", _missing);
+                Range timeCardData = Worksheet.get_Range("TimeCardData", _missing);
 
-                for (int rowCount = 1; rowCount < r.Rows.Count; rowCount++)
+                for (int rowCount = 1; rowCount < timeCardData.Rows.Count; rowCount++)
                 {
                     // The same rows as LoadExcel, demo limit included.
                     if ((TimeImportAddinClass.DemoMode && rowCount > 3) || (GetCellText(rowCount, dateColumn).ToLower() == "total" || GetCellText(rowCount, dateColumn).ToLower() == ""))

@@ -28,9 +28,9 @@ namespace TimeImportAddin.BLL
                 // Only the vendor's first address and first phone are copied.
                 if (bill.VendorAccount.CustomerVendorAddresses.Count > 0)
                 {
-                    ICustomerVendorAddress addy = (ICustomerVendorAddress)bill.VendorAccount.CustomerVendorAddresses.ChildList[0];
-                    bill.VendorAddress = addy;
-                    bill.BillingAddress = addy; // copy the vendor address to the billing address
+                    ICustomerVendorAddress address = (ICustomerVendorAddress)bill.VendorAccount.CustomerVendorAddresses.ChildList[0];
+                    bill.VendorAddress = address;
+                    bill.BillingAddress = address; // copy the vendor address to the billing address
                 }
 
                 if (bill.VendorAccount.CustomerVendorPhones.Count > 0)
